@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public static class RendererExtensions
+{
+
+	/// <summary>
+	/// True when the renderer's bounds box touches the camera frustum, even if hidden behind other
+	/// objects.
+	/// </summary>
+	public static bool IsVisibleFrom (this Renderer renderer, Camera camera)
+	{
+		Plane[] planes = GeometryUtility.CalculateFrustumPlanes (camera);
+		return GeometryUtility.TestPlanesAABB (planes, renderer.bounds);
+	}
+}
