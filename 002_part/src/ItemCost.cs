@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ItemCost : MonoBehaviour
+{
+	public int price;
+}
