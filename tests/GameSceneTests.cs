@@ -64,6 +64,12 @@ public class GameSceneTests : SceneTest
 		Assert.DoesNotContain (blue, Engine.scene);
 		GameObject missed = (GameObject)Object.Instantiate (blue);
 		Engine.Frame ();
+		Transform backi = GameObject.Find ("Backi").transform;
+		float missedY = missed.transform.position.y, backiY = backi.position.y;
+		Time.deltaTime = 0.05f;
+		Engine.Frame ();
+		Time.deltaTime = Time.fixedDeltaTime;
+		Assert.Equal (0.85f * (backi.position.y - backiY), missed.transform.position.y - missedY, 4);
 		missed.transform.position = new Vector3 (0, 9.5f, 0);
 		Engine.Frame ();
 		Assert.DoesNotContain (missed, Engine.scene);

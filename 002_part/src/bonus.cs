@@ -19,7 +19,7 @@ public class bonus : MonoBehaviour {
 	void Update () {
 		if (!Game.endMenu && !MPause.shown){
 			// Moves at 85% of the course scroll speed while not paused or on the end menu.
-			this.transform.Translate(Vector3.up*Time.fixedDeltaTime*GameObject.Find ("Backi").GetComponent<ScrollingScript>().speed.y*0.85f);
+			this.transform.Translate(Vector3.up*Time.deltaTime*GameObject.Find ("Backi").GetComponent<ScrollingScript>().speed.y*0.85f);
 		}
 		if (this.transform.position.y>9) {//desapearing if it didnt collide the ball
 			Destroy(this.gameObject);
