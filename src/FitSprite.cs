@@ -43,8 +43,6 @@ public class FitSprite : MonoBehaviour
 	{
 		Vector3 sprite_size = GetComponent<SpriteRenderer> ().sprite.bounds.size;
 
-		float scaleFactor = MApplication.instance.scaleFactor;
-
 		// Assumes a view height of 12.8 units; at 16:9 the width becomes about 22.76 units.
 		float width = 12.8f;
 		float screen_ratio = (float)Screen.width / Screen.height;
@@ -65,7 +63,6 @@ public class FitSprite : MonoBehaviour
 
 			var height = GetComponent<SpriteRenderer> ().sprite.bounds.size.y;
 			var screen_height = MApplication.instance.worldViewArea.height;
-			var screen_height1 = Camera.main.orthographicSize * 2;
 	
 	
 			var ratio = screen_height / height;

@@ -5,7 +5,6 @@ public class MApplication : MonoBehaviour
 	public static MApplication instance;
 	public bool hasBanner;
 	public bool pause;
-	public float scaleFactor = 1;
 
 	// The camera's view in world units.
 	public Rect worldViewArea {
