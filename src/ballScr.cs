@@ -49,7 +49,7 @@ public class ballScr : MonoBehaviour {
 		else if(Input.GetKey(moveRight))
 			this.transform.Translate(Vector3.right * (Time.deltaTime * 4.5f));
 		else
-			this.transform.Translate(new Vector3(0,0,0));
+			this.transform.Translate(Vector3.zero);
 		
 	GameObject.Find("shadow").transform.position=new Vector3(this.transform.position.x,transform.position.y-0.3f,0);
 	
